@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class DirectionMissionScript : MonoBehaviour {
+	
+	public static DirectionMissionScript dirmis_ref;
+	public GameObject Mission_Place;
+	public GameObject Player_;
+	float DistanceFromMission;
+	float Angle_;
+	public GameObject Ring;
+	float z1;
+	
+	MonoBehaviour Radorscript;
+	Vector3 Direction;
+	
+	
+		
+	void Awake(){
+	dirmis_ref =  this;
+		// Needs AIContoller on this object; the cast yields null if RadarArrows is absent.
+		Radorscript = GetComponent<AIContoller>().vehicleCamera.GetComponent("RadarArrows") as MonoBehaviour;
+	}
+	
+		void Start () {
+					
+	}
+					
+	void FixedUpdate () {
+
+		Direction = (Mission_Place.transform.position - Player_.transform.position);
+		float sqrDist = Direction.magnitude;
+		// sqrDist is the plain distance, so this is a unit vector; zero distance gives NaN.
+		var endDir = Direction/sqrDist;
+		
+		if(endDir.x<0 && endDir.z>0)
+		{
+		}
+		
+		else if (endDir.x>0 && endDir.z>0)
+		{
+		}
+		else if (endDir.x<0 && endDir.z<0)
+		{
+		}
+		else if (endDir.x>0 && endDir.z<0)
+		{
+		}
+		
+	}
+	}

@@ -1,0 +1,36 @@
+namespace Facebook.Unity.Example
+{
+    using UnityEngine;
+
+    internal class Pay : MenuBase
+    {
+
+        private string payProduct = string.Empty;
+
+        protected override void GetGui()
+        {
+            this.LabelAndTextField("Product: ", ref this.payProduct);
+            if (this.Button("Call Pay"))
+            {
+                this.CallFBPay();
+            }
+            GUILayout.Space(10);
+        }
+
+        private void CallFBPay()
+        {
+            // Quantity is fixed at 1 and the other optional arguments are null. The response goes
+            // to the shared HandleResult.
+            FB.Canvas.Pay(
+                this.payProduct,
+                "purchaseitem",
+                1,
+                null,
+                null,
+                null,
+                null,
+                null,
+                this.HandleResult);
+        }
+    }
+}

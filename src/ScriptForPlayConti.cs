@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ScriptForPlayConti : MonoBehaviour
+{
+	public GameObject Playbtn, ContinueBtn;
+
+	public void Continuepress ()
+	{
+		PlayerPrefs.SetInt ("Gambling1", 1);
+		Playbtn.SetActive (true);
+		ContinueBtn.SetActive (false);
+	}
+	
+}

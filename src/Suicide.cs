@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Suicide : MonoBehaviour
+{
+
+	void Start ()
+	{
+		Destroy (gameObject, 5f);
+	}
+
+}

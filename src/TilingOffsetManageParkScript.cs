@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TilingOffsetManageParkScript : MonoBehaviour {
+	public float offset_val;
+
+	void Start () {
+	}
+	
+	void Update () {
+		float offset_x = GetComponent<Renderer>().material.mainTextureOffset.y;
+		offset_x += 0.01f;
+		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0,offset_x);
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+
+public class TypefeelScript : MonoBehaviour
+{
+	public string Message;
+	public GameObject Ok_Button;
+	public GameObject Bg_PrintScreen;
+	public Text Display_text;
+	int i;
+	
+	void Start ()
+	{
+		Bg_PrintScreen.SetActive (true);
+		Invoke ("Wait", 0.3f);
+
+
+	}
+	
+	IEnumerator TypeText ()
+	{
+		
+		foreach (char letter in Message.ToCharArray()) {
+			Display_text.text += letter;
+			yield return 0;
+			yield return new WaitForSeconds (0.035f);
+			i += 1;
+			int LenghOfMessage = Message.ToCharArray ().Length;
+			if (LenghOfMessage == i) {
+				Ok_Button.SetActive (true);
+
+			}
+         
+		}
+		
+
+	}
+
+	void Wait ()
+	{
+		Display_text.text = string.Empty.ToString ();
+
+		StartCoroutine (TypeText ());
+	}
+	
+}
