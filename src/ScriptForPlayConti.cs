@@ -6,7 +6,7 @@ public class ScriptForPlayConti : MonoBehaviour
 
 	public void Continuepress ()
 	{
-		PlayerPrefs.SetInt ("Gambling1", 1);
+		PlayerPrefs.SetInt ("Gambling", 1);
 		Playbtn.SetActive (true);
 		ContinueBtn.SetActive (false);
 	}
