@@ -144,7 +144,7 @@ public static class Scenes
 		script_.tittle = anim.Tittle;
 		Obj ("MenuAds").With<StartMENuAds> ().With<newscripted> ();
 		for (int i = 0; i < 6; i++)
-			Obj ("PromoTile" + i, home).With<Image> ().AddComponent<SpriteButtonLeftPos4> ().adno = i;
+			Obj ("PromoTile" + i).With<Image> ().AddComponent<SpriteButtonLeftPos4> ().adno = i;
 		var promo = Obj ("PromoTile", home).AddComponent<SpriteButtonLeftPos3> ();
 		promo.textureurl = "Feeds/blank.png";
 		promo.gameurl = "https://example.org/promo/more";
