@@ -28,8 +28,10 @@ public static class Scenes
 	static GameObject Obj (string name, GameObject parent = null, bool active = true, string tag = null)
 	{
 		var g = new GameObject (name);
-		if (parent != null)
+		if (parent != null) {
 			g.transform.parent = parent.transform;
+			g.transform.localPosition = Vector3.zero;
+		}
 		g.SetActive (active);
 		if (tag != null)
 			g.tag = tag;
@@ -292,7 +294,7 @@ public static class Scenes
 		m4.Mission4GetInArrow = Obj ("M4GetInArrow", null, false);
 		var follow = Obj ("M4Direction", carR, false).AddComponent<Mission4FollowDirection> ();
 		follow.target = m4.Mission4Waypoints;
-		main.Mission4_Assets = new [] { m4.Mission4Waypoints, follow.gameObject, Obj ("Mis4Zone", null, false, "Mis4").At (10, 300) };
+		main.Mission4_Assets = new [] { m4.Mission4Waypoints, follow.gameObject, Obj ("Mis4Zone", null, false, "Mis4").At (10, 300).With<Collider> () };
 
 		// Mission 5: park two vehicles.
 		var park1 = Obj ("ParkSpot1", null, false).At (50, 50).AddComponent<Mission5ParkCheckScript> ();
@@ -367,7 +369,8 @@ public static class Scenes
 		m11.ui_RaceCount = Obj ("RaceCount", null, false);
 		m11.Text_RaceCount = Label ("RaceCountText", m11.ui_RaceCount, true).gameObject;
 		m11.opponent_IndicateArrow = Obj ("OpponentArrow", null, false);
-		main.Mission11_Assets = new [] { m11.Opponent_Car, m11.Gettin_ShowArrow };
+		var finish = Obj ("M11Finish", null, false).At (10, 650);
+		main.Mission11_Assets = new [] { m11.Opponent_Car, m11.Gettin_ShowArrow, finish };
 		m12.PlayerBike = bike.With<Mission12WinCheckScript> ();
 		Obj ("BikeModel", bike).AddComponent<tset> ();
 		m12.OpponentBike = Obj ("RedBike", null, false).At (0, -12).With<WaypointMover> ();
@@ -380,6 +383,11 @@ public static class Scenes
 		foreach (var c in m12.Check_points)
 			c.AddComponent<Mission12ColScriptCheckPoints> ();
 		main.Mission12_Assets = new [] { m12.OpponentBike, m12.Destination };
+		// The race ends: the player's vehicle entering Won wins, Loss (the opponent first) fails.
+		foreach (var end in new [] { finish, m12.Destination }) {
+			Obj ("Won", end).With<Collider> ();
+			Obj ("Loss", end).With<Collider> ();
+		}
 
 		// Mission 14: damage the enemy car; Mission 15: escape the cops.
 		m14.Damage_Sprites = Many ("Damage", 11, null);
@@ -389,7 +397,7 @@ public static class Scenes
 		m14.enemy_car = Obj ("EnemyCar", null, false).At (20, 40).With<WaypointMover> ().With<Mission14DamageScript> ().With<Mission14FailCheckScript> ();
 		m14.enemy_car.GetComponent<WaypointMover> ().enabled = false;
 		m14.Mission14endenemycheck = Obj ("Loss", null, false).At (20, 900);
-		Obj ("LossTrigger", m14.Mission14endenemycheck);
+		Obj ("LossTrigger", m14.Mission14endenemycheck).With<Collider> ();
 		main.Mission14_Assets = new [] { m14.enemy_car };
 		m15.Police_car = Obj ("M15Police", null, false).At (10, 100);
 		var chaser = m15.Police_car.AddComponent<Follow_PlayerCarMission15> ();
