@@ -411,7 +411,7 @@ public static class Scenes
 		main.Mission15_Assets = new [] { m15.Police_car, m15.Show_Whwreis_Police };
 
 		// A police car of the city, switched on when the chase needs it, and the mission radar.
-		var ai = Vehicle ("PoliceAI", 0, 0, false, "policeai").With<AIVehicle> ();
+		var ai = Vehicle ("PoliceAI", 300, 300, false, "policeai").With<AIVehicle> ();
 		var chasing = ai.AddComponent<polisechasescript> ();
 		chasing.driver = Obj ("DriverSeat", ai);
 		chasing.door = Obj ("PoliceDoor", ai);
@@ -425,7 +425,7 @@ public static class Scenes
 		shooter.shotaudi = chasing.police.AddComponent<AudioSource> ();
 		shooter.wapons = Obj ("OfficerGun", chasing.police);
 		shooter.particles = shooter.wapons.AddComponent<ParticleSystem> ();
-		ai.At (300, 300).SetActive (false); // placed once its parts sit on it
+		ai.SetActive (false);
 		var radar = Obj ("MissionRadar").With<accidentscript> ();
 		var aiControl = radar.AddComponent<AIContoller> ();
 		aiControl.vehicleCamera = Obj ("VehicleCamera").With<RadarArrows> ();
