@@ -138,6 +138,8 @@ public static class Scenes
 		anim.Ref_Audio = Obj ("MenuMusic").With<AudioSource> ();
 		for (int i = 0; i < 15; i++)
 			Obj ("Mission" + (i + 1), anim.All_Screens [9]).AddComponent<PlayMissions> ().levelnum = i;
+		// The city with no mission: Missions_MainScript starts none for an index past the fifteen.
+		Obj ("City", anim.All_Screens [9]).AddComponent<PlayMissions> ().levelnum = 15;
 		var gift = Obj ("Gift");
 		var boxes = Obj ("GiftBoxes", gift, false);
 		boxes.AddComponent<Script_onenable> ().giftbox = Many ("Box", 8, boxes);
@@ -150,7 +152,9 @@ public static class Scenes
 		var promo = Obj ("PromoTile", home).AddComponent<SpriteButtonLeftPos3> ();
 		promo.textureurl = "Feeds/blank.png";
 		promo.gameurl = "https://example.org/promo/more";
-		Obj ("SDK").With<MyAppStart> ().With<GetPluginVersionScript> ().With<googlesignin> ();
+		Obj ("SDK").With<MyAppStart> ().With<GetPluginVersionScript> ();
+		// googlesignin keeps its object across scene loads, so it has one of its own.
+		Obj ("GoogleSignIn").With<googlesignin> ();
 		Label ("PluginVersionText", null, true);
 	}
 
@@ -189,8 +193,8 @@ public static class Scenes
 			b.enabled = false;
 
 		// The briefing, the HUD and the pause menu.
-		type.Ok_Button = Obj ("OK", null, false);
 		type.Bg_PrintScreen = Obj ("Briefing", null, false);
+		type.Ok_Button = Obj ("OK", type.Bg_PrintScreen, false);
 		type.Display_text = Label ("BriefingText", type.Bg_PrintScreen, true);
 		missions.Mission_Button_Ref = Obj ("MissionButton");
 		missions.Ads_prefab = chase.Ads_prefab = Host.Prefab (Obj ("AdPopup"));

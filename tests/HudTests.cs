@@ -7,9 +7,7 @@ public class HudTests : World
 
 	static CfInput_ManageScript Roam ()
 	{
-		PlayerPrefs.SetInt ("Mission", 15);
-		Host.Load ("Loading");
-		Host.Frame ();
+		City ();
 		return Bug.GetComponent<CfInput_ManageScript> ();
 	}
 
@@ -23,7 +21,7 @@ public class HudTests : World
 		PlayerPrefs.SetInt ("Coins", 250);
 		var hud = Roam ();
 		Assert.True (hud.ControlFreek.activeSelf && !hud.Cancas_.activeSelf && !hud.Shoot_UI.activeSelf);
-		Assert.True (MissionButton.activeSelf);
+		Assert.True (MissionButton.activeSelf && hud.PauseButton.activeSelf);
 		Assert.Equal ("250", hud.Coins_.GetComponent<UILabel> ().text);
 		Player.GetComponent<PlayerBehaviour> ().equippedWeapon = Bug.GetComponent<Police_ChaseScript> ().WeaponsBuyed [0].GetComponent<WeaponBase> ();
 		Player.transform.parent = GameObject.Find ("CarR").transform;

@@ -300,7 +300,7 @@ public class MenuTests : World
 		GameObject.Find ("SDK").SendMessage ("OnApplicationPause", true);
 		Assert.Contains ("IronSource: onApplicationPause True", Host.Log);
 		GooglePlayConnection.state = GPConnectionState.STATE_DISCONNECTED;
-		var google = Find<googlesignin> ("SDK");
+		var google = Find<googlesignin> ("GoogleSignIn");
 		google.GSignIn ();
 		Assert.Equal (GPConnectionState.STATE_CONNECTED, GooglePlayConnection.state);
 		google.GSignIn ();

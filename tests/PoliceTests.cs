@@ -113,8 +113,7 @@ public class PoliceTests : World
 		Host.Run (120.1f);
 		Assert.True (Bug.GetComponent<MainScriptForAl> ().Mission1);
 		Assert.Equal (0, Ads ());
-		PlayerPrefs.SetInt ("Mission", 15);
-		Host.Load ("Loading");
+		City ();
 		Host.Run (120.1f);
 		Assert.Equal (1, Ads ());
 		PlayerPrefs.SetInt ("RemoveAdds", 1);

@@ -32,4 +32,15 @@ public abstract class World
 		Host.Frame ();
 		return main;
 	}
+
+	/// <summary>Goes to the city with no mission as the player does: the menu's mission select, its City button.</summary>
+	protected static void City ()
+	{
+		Host.Load ("MenuPage");
+		Host.Frame ();
+		Find<AnimScript> ("Menu").UpgradePlayButton ();
+		Find<PlayMissions> ("City").Play_Mission ();
+		Host.Frame ();
+		Host.Frame ();
+	}
 }
