@@ -24,6 +24,12 @@ public static class Program
 		menu.Claim ();
 		Host.Run (3f);
 		Say ("daily reward claimed: Coins " + PlayerPrefs.GetInt ("Coins"));
+		var pay = GameObject.Find ("Pay").GetComponent<Facebook.Unity.Example.Pay> ();
+		Host.Typed = "coins";
+		Host.Frame ();
+		Host.Click = "Call Pay";
+		Host.Frame ();
+		Say ("Facebook Pay for coins: " + pay.LastResponse);
 		menu.Play_ButtonMainmenu ();
 		Host.Run (0.5f);
 		Say ("weapons screen open: " + menu.All_Screens [1].activeSelf);

@@ -155,6 +155,7 @@ public static class Scenes
 		Obj ("SDK").With<MyAppStart> ().With<GetPluginVersionScript> ();
 		// googlesignin keeps its object across scene loads, so it has one of its own.
 		Obj ("GoogleSignIn").With<googlesignin> ();
+		Obj ("Pay").With<Facebook.Unity.Example.Pay> ();
 		Label ("PluginVersionText", null, true);
 	}
 

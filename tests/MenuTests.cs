@@ -305,7 +305,7 @@ public class MenuTests : World
 		Assert.Equal (GPConnectionState.STATE_CONNECTED, GooglePlayConnection.state);
 		google.GSignIn ();
 		Assert.Single (Host.Log, "GooglePlay: connect");
-		var pay = new GameObject ("Pay").AddComponent<Facebook.Unity.Example.Pay> ();
+		var pay = Find<Facebook.Unity.Example.Pay> ("Pay");
 		Host.Typed = "coins";
 		Host.Frame ();
 		Host.Click = "Call Pay";
