@@ -49,9 +49,10 @@ public class AnimScript : MonoBehaviour {
 		}
 		else if (PlayerPrefs.GetInt ("Discount") == 1) 
 		{
-			PlayerPrefs.SetInt ("Sound",0);
+			MusicOn.SetActive (PlayerPrefs.GetInt ("Sound") == 1);
+			MusicOff.SetActive (PlayerPrefs.GetInt ("Sound") != 1);
 			for (int i = 0; i < SoundFx_ref.Length; i++) {
-				SoundFx_ref [i].GetComponent<UIPlaySound> ().enabled = true;
+				SoundFx_ref [i].GetComponent<UIPlaySound> ().enabled = SoundOff.activeSelf;
 			}
 
 			if (!All_Screens [2].activeSelf) 

@@ -44,6 +44,7 @@ public class UiScripts : MonoBehaviour
 
 	public void Home ()
 	{
+		Time.timeScale = 1;
 		Application.LoadLevel ("MainMenu");
 	}
 }

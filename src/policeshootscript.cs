@@ -98,7 +98,7 @@ public class policeshootscript : MonoBehaviour
 					
 				} else {
 					
-					policetimer += Time.deltaTime;
+					policetimer += 1f;
 				}
 
 			}

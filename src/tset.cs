@@ -16,7 +16,8 @@ public class tset : MonoBehaviour {
 		x=CFInput.GetAxis("Vertical");
 		y=CFInput.GetAxis("Horizontal");
 		
-		transform.rotation=Quaternion.EulerAngles(transform.rotation.x+x/10,transform.rotation.y,transform.rotation.z+-y/10);	
+		Vector3 angles=transform.eulerAngles*Mathf.Deg2Rad;
+		transform.rotation=Quaternion.EulerAngles(angles.x+x/10,angles.y,angles.z+-y/10);	
 		
 	}
 }

@@ -56,9 +56,12 @@ public class HudTests : World
 		Host.Frame ();
 		Assert.Equal (1f, Time.timeScale);
 		Assert.NotSame (hud, Bug.GetComponent<CfInput_ManageScript> ());
+		PlayerPrefs.SetInt ("Day", 0);
+		Find<UiScripts> ("PauseMenu").Pause_button ();
 		Find<UiScripts> ("PauseMenu").Home ();
 		Host.Frame ();
 		Assert.Equal ("MainMenu", Application.loadedLevelName);
+		Assert.Equal (1f, Time.timeScale);
 		Assert.Empty (Host.Errors);
 	}
 }

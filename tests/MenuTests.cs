@@ -220,6 +220,15 @@ public class MenuTests : World
 		Assert.All (m.SoundFx_ref, b => Assert.True (b.GetComponent<UIPlaySound> ().enabled));
 		m.Ok_FromSettings ();
 		Assert.True (m.All_Screens [0].activeSelf);
+		m.MusicOff_fun ();
+		m.SoundOff_fun ();
+		m.Back_fromDiscount ();
+		Host.Frame ();
+		Assert.False (music.enabled || m.MusicOff.activeSelf);
+		Assert.DoesNotContain (m.SoundFx_ref, b => b.GetComponent<UIPlaySound> ().enabled);
+		m = Menu ();
+		Assert.False (m.Ref_Audio.GetComponent<AudioSource> ().enabled || m.MusicOff.activeSelf);
+		Assert.True (m.MusicOn.activeSelf);
 		Assert.Empty (Host.Errors);
 	}
 

@@ -153,6 +153,8 @@ public class PoliceTests : World
 		Player.transform.position = new Vector3 (0, 0, 200);
 		Host.Run (1.1f);
 		Assert.True (officer.GetCurrentAnimatorStateInfo (0).IsName ("idle"));
+		Host.Run (6f);
+		Assert.False (officer);
 		car.SendMessage ("carblast");
 		Assert.True (chase.fire.activeSelf);
 		Assert.All (chase.wheels, w => Assert.Null (w.transform.parent));

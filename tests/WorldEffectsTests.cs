@@ -49,6 +49,8 @@ public class WorldEffectsTests : World
 		Host.Axis ("Horizontal", 1f);
 		Host.Frame ();
 		Assert.True (bike.rotation.x > 0f && bike.rotation.z < 0f);
+		Host.Frame ();
+		Assert.InRange (Quaternion.Angle (Quaternion.EulerAngles (0.2f, 0f, -0.2f), bike.rotation), 0f, 0.1f);
 		GameObject.Find ("MissionRadar").SendMessage ("OnCollisionEnter", new Collision (GameObject.Find ("CarR")));
 		GameObject.Find ("CarR").SendMessage ("OnCollisionEnter", new Collision (GameObject.Find ("Ambu")));
 		Assert.Equal (new [] { "M15", "CollNameAmbu" }, Host.Log.Skip (Host.Log.Count - 2));

@@ -180,6 +180,19 @@ namespace UnityEngine
 			set { localRotation = up is null ? value : Quaternion.Inverse (up.rotation) * value; }
 		}
 
+		// In degrees, 0 to 360, for the rotation order of Quaternion.Euler (z, then x, then y).
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				Quaternion q = rotation;
+				float x = MathF.Asin (Math.Clamp (2f * (q.w * q.x - q.y * q.z), -1f, 1f));
+				float y = MathF.Atan2 (2f * (q.w * q.y + q.x * q.z), 1f - 2f * (q.x * q.x + q.y * q.y));
+				float z = MathF.Atan2 (2f * (q.w * q.z + q.x * q.y), 1f - 2f * (q.x * q.x + q.z * q.z));
+				return new Vector3 ((x * Mathf.Rad2Deg + 360f) % 360f, (y * Mathf.Rad2Deg + 360f) % 360f, (z * Mathf.Rad2Deg + 360f) % 360f);
+			}
+		}
+
 		public Transform root { get { return up is null ? this : up.root; } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
