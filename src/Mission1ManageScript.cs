@@ -66,7 +66,7 @@ public class Mission1ManageScript : MonoBehaviour {
 				Once=true;
 				Showtarget.showtrgtreference.StartTime=Time.time;
 			}
-		} else if (GetComponent<Mission2Script>().transform.parent == null) {
+		} else if (GetComponent<Mission2Script>().Player_.transform.parent == null) {
 			Way_DirectionArrow.SetActive(false);
 			PlayerToSitShow_Arrow.SetActive(true);
 		}
