@@ -65,10 +65,10 @@ public class AnimScript : MonoBehaviour {
 				}
 
 				All_Screens [0].SetActive (true);
-				Invoke ("tittle",(0.5f));
-				Invoke ("Particle",(0.6f));
-				Invoke ("set",(1f));
-				Invoke ("more",(1.5f));
+				Invoke ("tittle",0.5f);
+				Invoke ("Particle",0.6f);
+				Invoke ("set",1f);
+				Invoke ("more",1.5f);
 				Invoke ("play_",2.5f);
 				Invoke ("store",2f);
 
@@ -85,15 +85,15 @@ public class AnimScript : MonoBehaviour {
 
 				if (PlayerPrefs.GetFloat ("W1v") == 0) 
 				{
-					PlayerPrefs.SetFloat ("W1v", (0.5f));
+					PlayerPrefs.SetFloat ("W1v", 0.5f);
 				}
 				else if (PlayerPrefs.GetFloat ("W1v") == 0.5) 
 				{
-					PlayerPrefs.SetFloat ("W1v", (0.7f));
+					PlayerPrefs.SetFloat ("W1v", 0.7f);
 				}
 				else if (PlayerPrefs.GetFloat ("W1v") > 0.6) 
 				{
-					PlayerPrefs.SetFloat ("W1v", (1f));
+					PlayerPrefs.SetFloat ("W1v", 1f);
 					PlayerPrefs.SetInt ("W1", 1);
 					watchvideo_btn.SetActive (false);
 				}
@@ -107,15 +107,15 @@ public class AnimScript : MonoBehaviour {
 
 				if (PlayerPrefs.GetFloat ("W2v") == 0) 
 				{
-					PlayerPrefs.SetFloat ("W2v", (0.5f));
+					PlayerPrefs.SetFloat ("W2v", 0.5f);
 				}
 				else if (PlayerPrefs.GetFloat ("W2v") == 0.5) 
 				{
-					PlayerPrefs.SetFloat ("W2v", (0.7f));
+					PlayerPrefs.SetFloat ("W2v", 0.7f);
 				}
 				else if (PlayerPrefs.GetFloat ("W2v") > 0.6) 
 				{
-					PlayerPrefs.SetFloat ("W2v", (1f));
+					PlayerPrefs.SetFloat ("W2v", 1f);
 					PlayerPrefs.SetInt ("W2", 1);
 					watchvideo_btn.SetActive (false);
 				}
@@ -129,15 +129,15 @@ public class AnimScript : MonoBehaviour {
 
 				if (PlayerPrefs.GetFloat ("W3v") == 0) 
 				{
-					PlayerPrefs.SetFloat ("W3v", (0.5f));
+					PlayerPrefs.SetFloat ("W3v", 0.5f);
 				}
 				else if (PlayerPrefs.GetFloat ("W3v") == 0.5) 
 				{
-					PlayerPrefs.SetFloat ("W3v", (0.7f));
+					PlayerPrefs.SetFloat ("W3v", 0.7f);
 				}
 				else if (PlayerPrefs.GetFloat ("W3v") > 0.6) 
 				{
-					PlayerPrefs.SetFloat ("W3v", (1f));
+					PlayerPrefs.SetFloat ("W3v", 1f);
 					PlayerPrefs.SetInt ("W3", 1);
 					watchvideo_btn.SetActive (false);
 				}
@@ -151,15 +151,15 @@ public class AnimScript : MonoBehaviour {
 
 				if (PlayerPrefs.GetFloat ("W4v") == 0) 
 				{
-					PlayerPrefs.SetFloat ("W4v", (0.5f));
+					PlayerPrefs.SetFloat ("W4v", 0.5f);
 				}
 				else if (PlayerPrefs.GetFloat ("W4v") == 0.5) 
 				{
-					PlayerPrefs.SetFloat ("W4v", (0.7f));
+					PlayerPrefs.SetFloat ("W4v", 0.7f);
 				}
 				else if (PlayerPrefs.GetFloat ("W4v") > 0.6) 
 				{
-					PlayerPrefs.SetFloat ("W4v", (1f));
+					PlayerPrefs.SetFloat ("W4v", 1f);
 					PlayerPrefs.SetInt ("W4", 1);
 					watchvideo_btn.SetActive (false);
 				}
@@ -175,15 +175,15 @@ public class AnimScript : MonoBehaviour {
 
 				if (PlayerPrefs.GetFloat ("W5v") == 0) 
 				{
-					PlayerPrefs.SetFloat ("W5v", (0.5f));
+					PlayerPrefs.SetFloat ("W5v", 0.5f);
 				}
 				else if (PlayerPrefs.GetFloat ("W5v") == 0.5) 
 				{
-					PlayerPrefs.SetFloat ("W5v", (0.7f));
+					PlayerPrefs.SetFloat ("W5v", 0.7f);
 				}
 				else if (PlayerPrefs.GetFloat ("W5v") > 0.6) 
 				{
-					PlayerPrefs.SetFloat ("W5v", (1f));
+					PlayerPrefs.SetFloat ("W5v", 1f);
 					PlayerPrefs.SetInt ("W5", 1);
 					watchvideo_btn.SetActive (false);
 				}
@@ -197,15 +197,15 @@ public class AnimScript : MonoBehaviour {
 
 				if (PlayerPrefs.GetFloat ("W6v") == 0) 
 				{
-					PlayerPrefs.SetFloat ("W6v", (0.5f));
+					PlayerPrefs.SetFloat ("W6v", 0.5f);
 				}
 				else if (PlayerPrefs.GetFloat ("W6v") == 0.5) 
 				{
-					PlayerPrefs.SetFloat ("W6v", (0.7f));
+					PlayerPrefs.SetFloat ("W6v", 0.7f);
 				}
 				else if (PlayerPrefs.GetFloat ("W6v") > 0.6) 
 				{
-					PlayerPrefs.SetFloat ("W6v", (1f));
+					PlayerPrefs.SetFloat ("W6v", 1f);
 					PlayerPrefs.SetInt ("W6", 1);
 					watchvideo_btn.SetActive (false);
 				}
@@ -220,15 +220,15 @@ public class AnimScript : MonoBehaviour {
 
 				if (PlayerPrefs.GetFloat ("W7v") == 0) 
 				{
-					PlayerPrefs.SetFloat ("W7v", (0.5f));
+					PlayerPrefs.SetFloat ("W7v", 0.5f);
 				}
 				else if (PlayerPrefs.GetFloat ("W7v") == 0.5) 
 				{
-					PlayerPrefs.SetFloat ("W7v", (0.7f));
+					PlayerPrefs.SetFloat ("W7v", 0.7f);
 				}
 				else if (PlayerPrefs.GetFloat ("W7v") > 0.6) 
 				{
-					PlayerPrefs.SetFloat ("W7v", (1f));
+					PlayerPrefs.SetFloat ("W7v", 1f);
 					PlayerPrefs.SetInt ("W7", 1);
 					watchvideo_btn.SetActive (false);
 				}
@@ -248,10 +248,10 @@ public class AnimScript : MonoBehaviour {
 		}
 
 		All_Screens [0].SetActive (true);
-		Invoke ("tittle",(0.5f));
-		Invoke ("Particle",(0.6f));
-		Invoke ("set",(1f));
-		Invoke ("more",(1.5f));
+		Invoke ("tittle",0.5f);
+		Invoke ("Particle",0.6f);
+		Invoke ("set",1f);
+		Invoke ("more",1.5f);
 		Invoke ("play_",2.5f);
 		Invoke ("store",2f);
 	}

@@ -109,24 +109,24 @@ public class Mission11Script : MonoBehaviour {
 	}
 
 	void Set3(){
-		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text=("3");
+		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text="3";
 	}
 
 	void RaceCount(){
 		ui_RaceBegin.SetActive(true);
 		ui_RaceCount.SetActive(true);
-		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text=("2");
+		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text="2";
 		Invoke("Count1",1);
 	}
 
 	void Count1(){
-		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text=("1");
+		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text="1";
 		Invoke("Count2",1);
 	}
 
 	void Count2(){
 		PlayerCar.GetComponent<VehicleControl>().enabled=true;
-		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text=("Go");
+		Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text="Go";
 		Invoke("Count3",1);
 		Access_Javascript.enabled=true;
 		opponent_IndicateArrow.SetActive(true);

@@ -79,24 +79,24 @@ public class Mission12ManageScript : MonoBehaviour {
 	{
 		GetComponent<Mission11Script>().ui_RaceBegin.SetActive (true);
 		GetComponent<Mission11Script>().ui_RaceCount.SetActive (true);
-		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "3".ToString();
+		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "3";
 		Invoke("Go2",1f);
 	}
 	void Go2()
 	{
-		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "2".ToString();
+		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "2";
 		Invoke("Go1",1f);
 	}  
 	void Go1()
 	{
-		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "1".ToString();
+		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "1";
 		Invoke("Go",1f);
 		Show_ArrowUpDownOpponent.SetActive (true);
 		
 	}
 	void Go()
 	{
-		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "Go".ToString();
+		GetComponent<Mission11Script>().Text_RaceCount.GetComponent<UnityEngine.UI.Text>().text= "Go";
 		Access_JscriptBike.enabled=true;
 		Invoke ("StopDisp", 0.35f);
 		StartTime = Time.time;

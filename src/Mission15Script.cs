@@ -32,7 +32,7 @@ public class Mission15Script : MonoBehaviour {
 			float min = (int)t / 60;
 			float sec = t % 60;
 			string Sec = System.Math.Round (sec, 2).ToString ();
-			UI_TimeStow.GetComponent<UnityEngine.UI.Text>().text = min+ ":" + Sec.ToString();
+			UI_TimeStow.GetComponent<UnityEngine.UI.Text>().text = min+ ":" + Sec;
 			if (sec > 4f && Once2 == false) {
 				Once2=true;
 				Catch_player=true;
@@ -58,7 +58,7 @@ public class Mission15Script : MonoBehaviour {
 			UI_TimeStow.SetActive(true);
 			if (Once == false) {
 				Once=true;
-				UI_TimeStow.GetComponent<UnityEngine.UI.Text>().text=string.Empty.ToString();
+				UI_TimeStow.GetComponent<UnityEngine.UI.Text>().text=string.Empty;
 				Invoke("NowdisplayTimeFun",1f);
 			}
 		

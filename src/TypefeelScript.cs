@@ -39,7 +39,7 @@ public class TypefeelScript : MonoBehaviour
 
 	void Wait ()
 	{
-		Display_text.text = string.Empty.ToString ();
+		Display_text.text = string.Empty;
 
 		StartCoroutine (TypeText ());
 	}
