@@ -10,7 +10,7 @@ public class MyAppStart : MonoBehaviour {
 	{
 		// SDK init
 		IronSourceConfig.Instance.setClientSideCallbacks (true);
-		string id = IronSource.Agent.getAdvertiserId();
+		IronSource.Agent.getAdvertiserId();
 
 		IronSource.Agent.validateIntegration();
 		Debug.Log("unity-script: IronSource.Agent.init");	

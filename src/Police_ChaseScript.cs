@@ -195,8 +195,7 @@ public class Police_ChaseScript : MonoBehaviour
 		if (Death > 2) {
 			if (!Once_inst) {
 				Once_inst = true;
-				Vector3 spawnPos;
-				spawnPos = new Vector3 (Store_Player.transform.position.x + 60, Store_Player.transform.position.y, Store_Player.transform.position.z + 60);
+				Vector3 spawnPos = new Vector3 (Store_Player.transform.position.x + 60, Store_Player.transform.position.y, Store_Player.transform.position.z + 60);
 				PoliceInstStore = Instantiate (Police_Catch_Prefab, spawnPos, Quaternion.identity) as GameObject;
 			}
 		}

@@ -46,8 +46,6 @@ public class Showtarget : MonoBehaviour
 
 		}
 
-
-		float Dist = Vector3.Distance (target.transform.position, gameObject.transform.position);
 	}
 
 
