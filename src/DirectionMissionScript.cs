@@ -28,9 +28,9 @@ public class DirectionMissionScript : MonoBehaviour {
 	void FixedUpdate () {
 
 		Direction = (Mission_Place.transform.position - Player_.transform.position);
-		float sqrDist = Direction.magnitude;
-		// sqrDist is the plain distance, so this is a unit vector; zero distance gives NaN.
-		var endDir = Direction/sqrDist;
+		float dist = Direction.magnitude;
+		// Dividing by the distance gives a unit vector; zero distance gives NaN.
+		var endDir = Direction/dist;
 		
 		if(endDir.x<0 && endDir.z>0)
 		{

@@ -7,8 +7,8 @@ public class TilingOffsetManageParkScript : MonoBehaviour {
 	}
 	
 	void Update () {
-		float offset_x = GetComponent<Renderer>().material.mainTextureOffset.y;
-		offset_x += 0.01f;
-		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0,offset_x);
+		float offset_y = GetComponent<Renderer>().material.mainTextureOffset.y;
+		offset_y += 0.01f;
+		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0,offset_y);
 	}
 }
