@@ -33,7 +33,7 @@ public class AnimScript : MonoBehaviour {
 	public GameObject Continue_btn;
 	public GameObject[] SoundFx_ref;
 	private bool Once;
-	private int i;
+	private int Weapon_Index;
 
 	private void Start () 
 	{
@@ -78,7 +78,7 @@ public class AnimScript : MonoBehaviour {
 
 	public void Watch_video()
 	{
-		if (i==0) 
+		if (Weapon_Index==0) 
 		{
 			if (PlayerPrefs.GetInt ("W1") == 0) 
 			{
@@ -100,7 +100,7 @@ public class AnimScript : MonoBehaviour {
 			}
 
 		}
-		else if (i==1) 
+		else if (Weapon_Index==1) 
 		{
 			if (PlayerPrefs.GetInt ("W2") == 0) 
 			{
@@ -122,7 +122,7 @@ public class AnimScript : MonoBehaviour {
 			}
 
 		}
-		else if (i==2) 
+		else if (Weapon_Index==2) 
 		{
 			if (PlayerPrefs.GetInt ("W3") == 0) 
 			{
@@ -144,7 +144,7 @@ public class AnimScript : MonoBehaviour {
 			}
 
 		}
-		else if (i==3) 
+		else if (Weapon_Index==3) 
 		{
 			if (PlayerPrefs.GetInt ("W4") == 0) 
 			{
@@ -168,7 +168,7 @@ public class AnimScript : MonoBehaviour {
 		}
 
 
-		else if (i==4) 
+		else if (Weapon_Index==4) 
 		{
 			if (PlayerPrefs.GetInt ("W5") == 0) 
 			{
@@ -190,7 +190,7 @@ public class AnimScript : MonoBehaviour {
 			}
 
 		}
-		else if (i==5) 
+		else if (Weapon_Index==5) 
 		{
 			if (PlayerPrefs.GetInt ("W6") == 0) 
 			{
@@ -213,7 +213,7 @@ public class AnimScript : MonoBehaviour {
 
 		}
 
-		else if (i==6) 
+		else if (Weapon_Index==6) 
 		{
 			if (PlayerPrefs.GetInt ("W7") == 0) 
 			{
@@ -296,7 +296,7 @@ public class AnimScript : MonoBehaviour {
 		ParticleSystem_.SetActive (false);
 
 		CamUpgrade.SetActive (true);
-		i = 0;
+		Weapon_Index = 0;
 	}
 
 	void store()
@@ -341,7 +341,7 @@ public class AnimScript : MonoBehaviour {
 			WeaponDetails [i].SetActive (false);
 			GunNames [i].SetActive (false);
 		}
-		i = 0;
+		Weapon_Index = 0;
 
 		Upgrade_Left.SetActive (false);
 
@@ -410,8 +410,8 @@ public class AnimScript : MonoBehaviour {
 
 	void checkvideo_()
 	{
-		print ("weapon" + i);
-		if (i == 0) 
+		print ("weapon" + Weapon_Index);
+		if (Weapon_Index == 0) 
 		{
 			if (PlayerPrefs.GetInt ("W1") == 0) 
 			{
@@ -424,7 +424,7 @@ public class AnimScript : MonoBehaviour {
 				weapon1.SetActive (false);
 			}
 		}
-		else if (i == 1) 
+		else if (Weapon_Index == 1) 
 		{
 			if (PlayerPrefs.GetInt ("W2") == 0) 
 			{
@@ -437,7 +437,7 @@ public class AnimScript : MonoBehaviour {
 				weapon2.SetActive (false);
 			}
 		}
-		else if (i == 2) 
+		else if (Weapon_Index == 2) 
 		{
 			if (PlayerPrefs.GetInt ("W3") == 0) 
 			{
@@ -450,7 +450,7 @@ public class AnimScript : MonoBehaviour {
 				weapon3.SetActive (false);
 			}
 		}
-		else if (i == 3) 
+		else if (Weapon_Index == 3) 
 		{
 			if (PlayerPrefs.GetInt ("W4") == 0) 
 			{
@@ -464,7 +464,7 @@ public class AnimScript : MonoBehaviour {
 			}
 		}
 
-		else if (i == 4) 
+		else if (Weapon_Index == 4) 
 		{
 			if (PlayerPrefs.GetInt ("W5") == 0) 
 			{
@@ -477,7 +477,7 @@ public class AnimScript : MonoBehaviour {
 				weapon5.SetActive (false);
 			}
 		}
-		else if (i == 5) 
+		else if (Weapon_Index == 5) 
 		{
 			if (PlayerPrefs.GetInt ("W6") == 0) 
 			{
@@ -490,7 +490,7 @@ public class AnimScript : MonoBehaviour {
 				weapon6.SetActive (false);
 			}
 		}
-		else if (i == 6) 
+		else if (Weapon_Index == 6) 
 		{
 			if (PlayerPrefs.GetInt ("W7") == 0) 
 			{
@@ -521,7 +521,7 @@ public class AnimScript : MonoBehaviour {
 				WeaponDetails [i].SetActive (false);
 				GunNames [i].SetActive (false);
 			}
-			i = 0;
+			Weapon_Index = 0;
 
 			Upgrade_Left.SetActive (false);
 
@@ -674,7 +674,7 @@ public class AnimScript : MonoBehaviour {
 	void Update () 
 	{
 
-		if (i == 6) 
+		if (Weapon_Index == 6) 
 		{
 			Upgrade_Right.SetActive (false);
 		}
@@ -683,7 +683,7 @@ public class AnimScript : MonoBehaviour {
 			Upgrade_Right.SetActive (true);
 		}
 
-		if (i == 0) 
+		if (Weapon_Index == 0) 
 		{
 			Upgrade_Left.SetActive (false);
 		}
@@ -735,13 +735,13 @@ public class AnimScript : MonoBehaviour {
 			WeaponDetails [i].SetActive (false);
 			GunNames [i].SetActive (false);
 		}
-		if (i > 0) 
+		if (Weapon_Index > 0) 
 		{
-			i--;
+			Weapon_Index--;
 		}
-		Guns [i].SetActive (true);
-		GunNames [i].SetActive (true);
-		WeaponDetails [i].SetActive (true);
+		Guns [Weapon_Index].SetActive (true);
+		GunNames [Weapon_Index].SetActive (true);
+		WeaponDetails [Weapon_Index].SetActive (true);
 	}
 
 	public void Right()
@@ -752,13 +752,13 @@ public class AnimScript : MonoBehaviour {
 			GunNames [i].SetActive (false);
 			WeaponDetails [i].SetActive (false);
 		}
-		if (i < 6) 
+		if (Weapon_Index < 6) 
 		{
-			i++;
+			Weapon_Index++;
 		}
-		Guns [i].SetActive (true);
-		GunNames [i].SetActive (true);
-		WeaponDetails [i].SetActive (true);
+		Guns [Weapon_Index].SetActive (true);
+		GunNames [Weapon_Index].SetActive (true);
+		WeaponDetails [Weapon_Index].SetActive (true);
 
 	}
 

@@ -5,7 +5,7 @@ public class DirectionMission2Script : MonoBehaviour {
 	public Transform Target2;
 	public Transform Target3;
 	public Transform  MainTarget;
-	int i;
+	int Way_Count;
 	// Use this for initialization
 	void Awake () {
 	}
@@ -13,15 +13,15 @@ public class DirectionMission2Script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The counter moves only forward, 0 to 1 to 2, as each waypoint is reached.
-		if(i == 0)
+		if(Way_Count == 0)
 		{
 			MainTarget = Target1;
 		}
-		else if(i == 1)
+		else if(Way_Count == 1)
 		{
 			MainTarget = Target2;
 		}
-		else if(i == 2)
+		else if(Way_Count == 2)
 		{
 			MainTarget = Target3;
 		}
@@ -34,7 +34,7 @@ public class DirectionMission2Script : MonoBehaviour {
 			// Intermediate waypoints count as reached within 45 units; the final spot needs 10.
 			if(dist1 < 45)
 			{
-				i = 1;
+				Way_Count = 1;
 			}
 		}
 		else if(MainTarget.transform.name == "M2way2")
@@ -42,7 +42,7 @@ public class DirectionMission2Script : MonoBehaviour {
 			float dist2 = Vector3.Distance(this.gameObject.transform.position, Target2.position);
 			if(dist2 < 45)
 			{
-				i = 2;
+				Way_Count = 2;
 			}
 		}
 		else if(MainTarget.transform.name == "M2Way3")

@@ -2,20 +2,20 @@ using UnityEngine;
 
 public class Mission11CompleCheckTest : MonoBehaviour {
 
-	int i;
+	int Ended;
 
 	void OnTriggerEnter(Collider Colis_info){
-		if(i==0){
+		if(Ended==0){
 
 			if(Colis_info.transform.name=="Won"){
-				i=1;
+				Ended=1;
 				print("Mission11passed");
 				PlayerPrefs.SetInt("Won",1);
 				Application.LoadLevel("LevelEnd");
 			}
 
 			else if(Colis_info.transform.name=="Loss"){
-				i=1;
+				Ended=1;
 				print("Mission11Fail");
 				PlayerPrefs.SetInt("Won",0);
 				Application.LoadLevel("LevelEnd");

@@ -1,16 +1,16 @@
 using UnityEngine;
 
 public class Mission12WinCheckScript : MonoBehaviour {
-	int i=0;
+	int Ended=0;
 	void OnTriggerEnter(Collider Col_Trig_info)
 	{
-		if (Col_Trig_info.transform.name == "Won" &&Mission12ManageScript.Mission12managereference.Touch_ >=14 && i==0) {
-			i=1;
+		if (Col_Trig_info.transform.name == "Won" &&Mission12ManageScript.Mission12managereference.Touch_ >=14 && Ended==0) {
+			Ended=1;
 			print ("MissionPassed");
 			PlayerPrefs.SetInt("Won",1);
 			Application.LoadLevel("LevelEnd");
-		} else if(Col_Trig_info.transform.name =="Loss" && i == 0) {
-			i=1;	
+		} else if(Col_Trig_info.transform.name =="Loss" && Ended == 0) {
+			Ended=1;	
 			print ("MissionFail");
 			PlayerPrefs.SetInt("Won",0);
 			Application.LoadLevel("LevelEnd");

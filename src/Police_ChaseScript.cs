@@ -224,7 +224,7 @@ public class Police_ChaseScript : MonoBehaviour
 			}
 		}
 
-		Shoead ();
+		ShowAd ();
 	}
 
 	void Destroy ()
@@ -233,7 +233,7 @@ public class Police_ChaseScript : MonoBehaviour
 		Once_inst = false;
 	}
 
-	void Shoead ()
+	void ShowAd ()
 	{
 		if (PlayerPrefs.GetInt ("RemoveAdds") == 0) {
 			Object.Instantiate (Ads_prefab);

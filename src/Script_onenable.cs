@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Script_onenable : MonoBehaviour 
 {
-	int k;
+	int Box_Index;
 	public GameObject[] giftbox;
 
 	void OnEnable () 
@@ -21,20 +21,20 @@ public class Script_onenable : MonoBehaviour
 
 	void Next()
 	{
-		if (k == 7) 
+		if (Box_Index == 7) 
 		{
-			k = 0;
+			Box_Index = 0;
 		}
 		else
 		{
-			k++;
+			Box_Index++;
 		}
 		for (int i = 0; i < giftbox.Length; i++) 
 		{
 			giftbox [i].SetActive (false);
 		}
 
-		giftbox [k].SetActive (true);
+		giftbox [Box_Index].SetActive (true);
 		Invoke ("Next",0.3f);
 	}
 	

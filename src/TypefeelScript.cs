@@ -8,7 +8,7 @@ public class TypefeelScript : MonoBehaviour
 	public GameObject Ok_Button;
 	public GameObject Bg_PrintScreen;
 	public Text Display_text;
-	int i;
+	int Typed_Count;
 	
 	void Start ()
 	{
@@ -25,9 +25,9 @@ public class TypefeelScript : MonoBehaviour
 			Display_text.text += letter;
 			yield return 0;
 			yield return new WaitForSeconds (0.035f);
-			i += 1;
+			Typed_Count += 1;
 			int LenghOfMessage = Message.ToCharArray ().Length;
-			if (LenghOfMessage == i) {
+			if (LenghOfMessage == Typed_Count) {
 				Ok_Button.SetActive (true);
 
 			}

@@ -5,14 +5,14 @@ public class UiScripts : MonoBehaviour
 	public GameObject Drive_ui;
 	public GameObject ControlFreek;
 	public GameObject UI_pause;
-	int i;
+	int Ui_BeforePause;
 
 	public void Pause_button ()
 	{
 		if (Drive_ui.activeSelf) {
-			i = 0;
+			Ui_BeforePause = 0;
 		} else if (ControlFreek.activeSelf) {
-			i = 1;
+			Ui_BeforePause = 1;
 		}
 		Drive_ui.SetActive (false);
 		ControlFreek.SetActive (false);
@@ -30,10 +30,10 @@ public class UiScripts : MonoBehaviour
 	public void Resume ()
 	{
 		Time.timeScale = 1;
-		if (i == 0) {
+		if (Ui_BeforePause == 0) {
 			Drive_ui.SetActive (true);
 			ControlFreek.SetActive (false);
-		} else if (i == 1) {
+		} else if (Ui_BeforePause == 1) {
 			Drive_ui.SetActive (false);
 			ControlFreek.SetActive (true);
 		}

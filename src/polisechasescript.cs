@@ -21,11 +21,11 @@ public class polisechasescript : MonoBehaviour
 	
 	public bool rotate;
 	
-	int ik;
+	int Blasted;
 	
 	int nofollow;
 	
-	int ink;
+	int Police_Out;
 	
 	void Start ()
 	{
@@ -84,8 +84,8 @@ public class polisechasescript : MonoBehaviour
 
 				else if (Vector3.Distance(transform.position,player.transform.position)>=5)
 				{
-					if (ink == 0) {
-						ink = 1;
+					if (Police_Out == 0) {
+						Police_Out = 1;
 						
 						intoit ();
 					}
@@ -161,9 +161,9 @@ public class polisechasescript : MonoBehaviour
 		
 		
 		
-		if (ik == 0) {
+		if (Blasted == 0) {
 			
-			ik = 1;
+			Blasted = 1;
 			
 			fire.SetActive (true);
 			
